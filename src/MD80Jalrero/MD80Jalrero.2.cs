@@ -1,0 +1,48 @@
+using System.Linq;
+using System.Threading;
+
+using FSUIPC;
+
+
+namespace MD80Jalrero
+{
+    public partial class MD80Jalrero : SkalarkiIOProfiler.Framework.IModule
+    {
+        private AutoResetEvent _startFireEvents;
+
+        public void Stop()
+        {
+            _working = false;
+            _startFireEvents.Set();
+
+            if (_thread != null)
+            {
+                try
+                {
+                    if (_thread.ThreadState == ThreadState.Running)
+                    {
+                        _thread.Join(500);
+                        if (_thread.ThreadState == ThreadState.Running)
+                        {
+                            _thread.Abort();
+                        }
+                    }
+                }
+                catch { }
+                _thread = null;
+            }
+            
+            FSUIPCConnection.Close();
+        }
+
+        public SkalarkiIOProfiler.Framework.ModuleFunction[] Functions
+        {
+            get { return _functions; }
+        }
+
+        public SkalarkiIOProfiler.Framework.ModuleEvent[] Events
+        {
+            get { return _events; }
+        }
+    }
+}
