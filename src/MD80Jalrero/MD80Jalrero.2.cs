@@ -8,8 +8,6 @@ namespace MD80Jalrero
 {
     public partial class MD80Jalrero : SkalarkiIOProfiler.Framework.IModule
     {
-        private AutoResetEvent _startFireEvents;
-
         public void Stop()
         {
             _working = false;

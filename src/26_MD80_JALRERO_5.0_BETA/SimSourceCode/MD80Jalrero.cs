@@ -7,7 +7,7 @@ namespace MD80Jalrero
 {
     public partial class MD80Jalrero : IModule
     {
-        public FSUIPC.Offset<int> MD82_Controls;
+        public FSUIPC.Offset<int> MD82_Controls = new FSUIPC.Offset<int>("MD82Jalrero", 0x3110);
 
         /* Podpięty do aTimer. */
         private void aTimer_Elapsed(object sender, ElapsedEventArgs e)
