@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 
 using FSUIPC;
@@ -8,6 +9,13 @@ namespace MD80Jalrero
 {
     public partial class MD80Jalrero : SkalarkiIOProfiler.Framework.IModule
     {
+        public MD80Jalrero()
+        {
+            FieldInfo[] names = typeof(MD80Jalrero).GetFields(BindingFlags.Public | BindingFlags.Static);
+            _functions = names.Where(f => f.Name.StartsWith("FUNCTION_")).Select(f => new SkalarkiIOProfiler.Framework.ModuleFunction((string)f.GetValue(null))).ToArray();
+            _events = names.Where(f => f.Name.StartsWith("EVENT_")).Select(f => new SkalarkiIOProfiler.Framework.ModuleEvent((string)f.GetValue(null))).ToArray();
+        }
+
         public void Stop()
         {
             _working = false;

@@ -29,10 +29,11 @@ namespace MD80Jalrero.Tests
             Module.Load(this);
         }
 
-        /* Starts the module, lets it fire its events, and gives its thread time to read the simulator. */
-        public Cockpit Start(params string[] expectingEventsNames)
+        /* Starts the module with every function and event, lets it fire its events, and gives its
+           thread time to read the simulator. */
+        public Cockpit Start()
         {
-            Module.Start(new string[0], expectingEventsNames);
+            Module.Start(Module.Functions.Select(f => f.Name).ToArray(), Module.Events.Select(e => e.Name).ToArray());
             Module.StartFireEvents();
             Thread.Sleep(100);
             return this;

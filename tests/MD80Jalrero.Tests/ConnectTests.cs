@@ -20,7 +20,7 @@ namespace MD80Jalrero.Tests
         [Fact]
         public void RunsFunctionsAndEventsUntilStopped()
         {
-            using (Cockpit cockpit = new Cockpit().Start(MD80Jalrero.EVENT_MASTER_CAUTION_ON, MD80Jalrero.EVENT_MASTER_CAUTION_OFF))
+            using (Cockpit cockpit = new Cockpit().Start())
             {
                 cockpit.Execute(MD80Jalrero.FUNCTION_AP_ON);
                 Assert.True(cockpit.Wrote(0x0D70, "MD82MCP:AP"));
