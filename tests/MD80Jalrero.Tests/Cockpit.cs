@@ -16,6 +16,11 @@ namespace MD80Jalrero.Tests
        against the simulator stand-in, and every value the module writes into the simulator. */
     public class Cockpit : IModuleParent, IDisposable
     {
+        public const int Macro = 0x0D70;
+        public const int Control = 0x3110;
+        public const int Parameter = 0x3114;
+        public const int Generator1 = 0xA158;
+
         public readonly MD80Jalrero Module = new MD80Jalrero();
         public readonly List<Tuple<EventType, string, object>> Events = new List<Tuple<EventType, string, object>>();
         public readonly List<Exception> Errors = new List<Exception>();
@@ -42,6 +47,18 @@ namespace MD80Jalrero.Tests
         public void Execute(string functionName, params object[] parameters)
         {
             Module.ExecuteFunction(functionName, parameters);
+        }
+
+        /* Lets the module's thread read the simulator. */
+        public static void Poll()
+        {
+            Thread.Sleep(100);
+        }
+
+        /* Waits until the module has sent the control with its parameter. */
+        public bool Sent(int control, int parameter)
+        {
+            return Until(() => Writes.Any(w => w.Item1 == Control && Equals(w.Item2, control)) && Writes.Any(w => w.Item1 == Parameter && Equals(w.Item2, parameter)));
         }
 
         /* Waits until the module has written the value into the offset. */

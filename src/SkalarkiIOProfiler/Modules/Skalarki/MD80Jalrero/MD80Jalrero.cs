@@ -922,7 +922,6 @@ namespace MD80Jalrero {
                                 }
 
                             }
-                            this.coldDark_flag = false;
                         }
 
                         //Flag for FMS MDC Pannel Light event
