@@ -3732,6 +3732,7 @@ namespace MD80Jalrero {
                                     break;
                             }
                         }
+                        this.coldDark_flag = false;
                     }
                     if (this._working)
                     {
