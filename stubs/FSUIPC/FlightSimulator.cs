@@ -58,9 +58,10 @@ namespace FSUIPC
             {
                 throw new NotSupportedException("No FSUIPC offset of type " + typeof(T).Name + ".");
             }
-            lock (_memory)
+            byte[] memory = _memory;
+            lock (memory)
             {
-                Array.Copy(bytes, 0, _memory, address, bytes.Length);
+                Array.Copy(bytes, 0, memory, address, bytes.Length);
             }
         }
 

@@ -40,7 +40,7 @@ namespace MD80Jalrero.Tests
         {
             Module.Start(Module.Functions.Select(f => f.Name).ToArray(), Module.Events.Select(e => e.Name).ToArray());
             Module.StartFireEvents();
-            Thread.Sleep(100);
+            Poll();
             return this;
         }
 
@@ -58,7 +58,7 @@ namespace MD80Jalrero.Tests
         /* Waits until the module has sent the control with its parameter. */
         public bool Sent(int control, int parameter)
         {
-            return Until(() => Writes.Any(w => w.Item1 == Control && Equals(w.Item2, control)) && Writes.Any(w => w.Item1 == Parameter && Equals(w.Item2, parameter)));
+            return Wrote(Control, control) && Wrote(Parameter, parameter);
         }
 
         /* Waits until the module has written the value into the offset. */
