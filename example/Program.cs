@@ -2,7 +2,8 @@
  * Does the host's part (the Skalarki IO Profiler's) for the MD80 Jalrero module and no more: creates,
  * loads and starts it against the simulator stand-in, and drives it from standard input, one command
  * a line:
- *   fn <function name>|<parameter>|...   ExecuteFunction; parameters are true, false or whole numbers
+ *   fn <function name>|<parameter>|...   ExecuteFunction with the name exactly as typed, spaces included;
+ *                                        parameters are true, false or whole numbers
  *   sim <offset in hex> <type> <value>   the simulator changes that offset (short, int or double)
  *   wait <ms>                            lets the module's thread poll
  * It prints what the module offers, every event it fires, error it reports and brightness it sets,
@@ -23,7 +24,8 @@ namespace MD80Jalrero.Example
         public static int Main(string[] args)
         {
             MD80Jalrero module = new MD80Jalrero();
-            Console.WriteLine("{0} {1} by {2}: {3} functions, {4} events", module.Name, module.Version, module.Author, module.Functions.Length, module.Events.Length);
+            Console.WriteLine("{0} {1} by {2}: {3}", module.Name, module.Version, module.Author, module.Description);
+            Console.WriteLine("{0} functions, {1} events", module.Functions.Length, module.Events.Length);
             module.Load(new Program());
 
             if (!args.Contains("--no-simulator"))
@@ -45,12 +47,12 @@ namespace MD80Jalrero.Example
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                string[] words = line.Trim().Split(new[] { ' ' }, 2);
+                string[] words = line.TrimStart().Split(new[] { ' ' }, 2);
                 switch (words[0])
                 {
                     case "fn":
                         string[] parts = words[1].Split('|');
-                        module.ExecuteFunction(parts[0].Trim(), parts.Skip(1).Select(Parameter).ToArray());
+                        module.ExecuteFunction(parts[0], parts.Skip(1).Select(Parameter).ToArray());
                         break;
                     case "sim":
                         string[] sim = words[1].Split(' ');

@@ -66,6 +66,9 @@ namespace MD80Jalrero.Tests
                 Assert.True(cockpit.Wrote(Macro, "MD82GLARE:NOSE_LTS-"));
                 cockpit.Execute(FUNCTION_APU_EMER_PWR_ON);
                 Assert.True(cockpit.Sent(69835, 16777216));
+                cockpit.Execute(FUNCTION_YAWDAMP_OFF);
+                cockpit.Execute(FUNCTION_YAWDAMP_ON);
+                Assert.True(cockpit.Wrote(Macro, "MD82OVERHEAD:YAW_DAMP_PLUS"));
 
                 FlightSimulator.Set(0xA140, 100);
                 Assert.True(cockpit.Fired(EVENT_EMER_PWR_INUSE_ON));
