@@ -25,10 +25,10 @@ namespace MD80Jalrero
             {
                 try
                 {
-                    if (_thread.ThreadState == ThreadState.Running)
+                    if (_thread.IsAlive)
                     {
                         _thread.Join(500);
-                        if (_thread.ThreadState == ThreadState.Running)
+                        if (_thread.IsAlive)
                         {
                             _thread.Abort();
                         }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using FSUIPC;
 using SkalarkiIOProfiler.Framework;
@@ -72,6 +74,33 @@ namespace MD80Jalrero.Tests
         {
             return Until(() => Events.Any(e => e.Item2 == eventName && Equals(e.Item3, value)));
         }
+
+        /* Runs the action with standard error in a file, and returns the keys that the keybd_event
+           stand-in reports there. */
+        public static string[] Keys(Action action)
+        {
+            string path = Path.GetTempFileName();
+            int saved = dup(2);
+            using (FileStream file = File.OpenWrite(path))
+            {
+                dup2((int)file.SafeFileHandle.DangerousGetHandle(), 2);
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    dup2(saved, 2);
+                }
+            }
+            return File.ReadAllLines(path).Where(l => l.StartsWith("keybd_event")).ToArray();
+        }
+
+        [DllImport("libc")]
+        private static extern int dup(int fd);
+
+        [DllImport("libc")]
+        private static extern int dup2(int fd, int fd2);
 
         public void Clear()
         {

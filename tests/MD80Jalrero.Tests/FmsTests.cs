@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace MD80Jalrero.Tests
@@ -13,6 +14,14 @@ namespace MD80Jalrero.Tests
                 Assert.True(cockpit.Wrote(0x0D70, "MD82FMS:FMS_ACTIVATION"));
                 cockpit.Execute(MD80Jalrero.FUNCTION_FMS_A);
                 Assert.Empty(cockpit.Errors);
+
+                string[] keys = Cockpit.Keys(() =>
+                {
+                    cockpit.Execute(MD80Jalrero.FUNCTION_FMS_RSK1);
+                    cockpit.Execute(MD80Jalrero.FUNCTION_FMS_CRZ);
+                });
+                Assert.Equal(new[] { "vk=0x10 scan=0x45 flags=1", "vk=0x70 scan=0x45 flags=1", "vk=0x10 scan=0x45 flags=3",
+                    "vk=0x11 scan=0x45 flags=1", "vk=0x43 scan=0x45 flags=1", "vk=0x11 scan=0x45 flags=3" }.Select(k => "keybd_event " + k), keys);
             }
         }
     }

@@ -39,6 +39,14 @@ namespace MD80Jalrero.Tests
                 Poll();
                 cockpit.Execute(FUNCTION_ENCODER_OBS1_VALUE, false, false);
                 Assert.True(cockpit.Wrote(0x0C4E, (short)359));
+                FlightSimulator.Set(0x0C4E, (short)300);
+                Poll();
+                cockpit.Execute(FUNCTION_ENCODER_OBS1_VALUE, true, true);
+                Assert.True(cockpit.Wrote(0x0C4E, (short)40));
+                FlightSimulator.Set(0x0C4E, (short)50);
+                Poll();
+                cockpit.Execute(FUNCTION_ENCODER_OBS1_VALUE, false, true);
+                Assert.True(cockpit.Wrote(0x0C4E, (short)310));
 
                 cockpit.Execute(FUNCTION_ENCODER_HEADING_VALUE, false);
                 Assert.True(cockpit.Fired(EVENT_DISPLAY_HEADING_VALUE, "359"));

@@ -48,6 +48,8 @@ namespace MD80Jalrero.Tests
                 Assert.True(cockpit.Fired(EVENT_GEAR_NOSEDOWN_ON));
                 Assert.True(cockpit.Fired(EVENT_GEAR_NOSEUNLK_OFF));
 
+                FlightSimulator.Set(0xA188, 100);
+                Assert.True(cockpit.Fired(EVENT_ALT_LED_FO_ON));
                 FlightSimulator.Set(0xA044, 100);
                 Assert.True(cockpit.Fired(EVENT_ALT_LED_CS_ON));
                 FlightSimulator.Set(0x34A8, -12.4);
@@ -69,11 +71,20 @@ namespace MD80Jalrero.Tests
                 cockpit.Execute(FUNCTION_YAWDAMP_OFF);
                 cockpit.Execute(FUNCTION_YAWDAMP_ON);
                 Assert.True(cockpit.Wrote(Macro, "MD82OVERHEAD:YAW_DAMP_PLUS"));
+                cockpit.Execute(FUNCTION_ENG_ROTARY_OVRD);
+                cockpit.Execute(FUNCTION_ENG_ROTARY_BOTH);
+                cockpit.Clear();
+                cockpit.Execute(FUNCTION_ENG_ROTARY_OVRD);
+                Assert.True(cockpit.Wrote(Macro, "MD82OVERHEAD:ENG_IGNIT_PLUS"));
 
                 FlightSimulator.Set(0xA140, 100);
                 Assert.True(cockpit.Fired(EVENT_EMER_PWR_INUSE_ON));
                 FlightSimulator.Set(0xA154, 100);
                 Assert.True(cockpit.Fired(EVENT_OVHD_ATTCALL_ON));
+                FlightSimulator.Set(0xA18C, 100);
+                Assert.True(cockpit.Fired(EVENT_OVHD_EXT_PWR_R_BUS_ON));
+                FlightSimulator.Set(0xA190, 100);
+                Assert.True(cockpit.Fired(EVENT_OVHD_EXT_PWR_AVAIL_ON));
             }
         }
 

@@ -1619,6 +1619,9 @@ namespace MD80Jalrero
         private Offset<int> FMS_FO_MSG = new Offset<int>("MD82Jalrero", 0xA17C);
         private Offset<int> FMS_FO_DISP = new Offset<int>("MD82Jalrero", 0xA180);
         private Offset<int> FMS_FO_FAIL = new Offset<int>("MD82Jalrero", 0xA184);
+        private Offset<int> ALT_LED_FO = new Offset<int>("MD82Jalrero", 0xA188);
+        private Offset<int> OVHD_EXT_PWR_R_BUS = new Offset<int>("MD82Jalrero", 0xA18C);
+        private Offset<int> OVHD_EXT_PWR_AVAIL = new Offset<int>("MD82Jalrero", 0xA190);
 
 
         private ModuleFunction[] _functions;

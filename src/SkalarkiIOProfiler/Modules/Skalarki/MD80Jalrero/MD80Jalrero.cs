@@ -301,7 +301,7 @@ namespace MD80Jalrero {
                             this.altLED_cs_old = this.altLED_cs_current;
                         }
 
-                        altLED_fo_current = this.ALT_LED_CS.Value;
+                        altLED_fo_current = this.ALT_LED_FO.Value;
                         if (this.altLED_fo_current != this.altLED_fo_old)
                         {
                             this.altLED_fo_flag = true;
@@ -817,14 +817,14 @@ namespace MD80Jalrero {
                             this.extpwrLbus_old = this.extpwrLbus_current;
                         }
 
-                        extpwrRbus_current = this.OVHD_EXT_PWR_L_BUS.Value;
+                        extpwrRbus_current = this.OVHD_EXT_PWR_R_BUS.Value;
                         if (this.extpwrRbus_current != this.extpwrRbus_old)
                         {
                             this.extpwrRbus_flag = true;
                             this.extpwrRbus_old = this.extpwrRbus_current;
                         }
 
-                        extPwrAvailable_current = this.OVHD_EXT_PWR_L_BUS.Value;
+                        extPwrAvailable_current = this.OVHD_EXT_PWR_AVAIL.Value;
                         if (this.extPwrAvailable_current != this.extPwrAvailable_old)
                         {
                             this.extPwrAvailable_flag = true;
