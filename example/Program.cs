@@ -7,7 +7,8 @@
  *   sim <offset in hex> <type> <value>   the simulator changes that offset (short, int or double)
  *   wait <ms>                            lets the module's thread poll
  * It prints what the module offers, every event it fires, error it reports and brightness it sets,
- * and each value it writes into the simulator. Run with --no-simulator to see Start fail.
+ * and each value it writes into the simulator; it rejects a line it cannot read. Run with --no-simulator
+ * to see Start fail.
  */
 using System;
 using System.Globalization;
@@ -48,31 +49,38 @@ namespace MD80Jalrero.Example
             while ((line = Console.ReadLine()) != null)
             {
                 string[] words = line.TrimStart().Split(new[] { ' ' }, 2);
-                switch (words[0])
+                try
                 {
-                    case "fn":
-                        string[] parts = words[1].Split('|');
-                        module.ExecuteFunction(parts[0], parts.Skip(1).Select(Parameter).ToArray());
-                        break;
-                    case "sim":
-                        string[] sim = words[1].Split(' ');
-                        int offset = int.Parse(sim[0], NumberStyles.HexNumber);
-                        if (sim[1] == "short")
-                        {
-                            FlightSimulator.Set(offset, short.Parse(sim[2]));
-                        }
-                        else if (sim[1] == "double")
-                        {
-                            FlightSimulator.Set(offset, double.Parse(sim[2], CultureInfo.InvariantCulture));
-                        }
-                        else
-                        {
-                            FlightSimulator.Set(offset, int.Parse(sim[2]));
-                        }
-                        break;
-                    case "wait":
-                        Thread.Sleep(int.Parse(words[1]));
-                        break;
+                    switch (words[0])
+                    {
+                        case "fn":
+                            string[] parts = words[1].Split('|');
+                            module.ExecuteFunction(parts[0], parts.Skip(1).Select(Parameter).ToArray());
+                            break;
+                        case "sim":
+                            string[] sim = words[1].Split(' ');
+                            int offset = int.Parse(sim[0], NumberStyles.HexNumber);
+                            if (sim[1] == "short")
+                            {
+                                FlightSimulator.Set(offset, short.Parse(sim[2]));
+                            }
+                            else if (sim[1] == "double")
+                            {
+                                FlightSimulator.Set(offset, double.Parse(sim[2], CultureInfo.InvariantCulture));
+                            }
+                            else
+                            {
+                                FlightSimulator.Set(offset, int.Parse(sim[2]));
+                            }
+                            break;
+                        case "wait":
+                            Thread.Sleep(int.Parse(words[1]));
+                            break;
+                    }
+                }
+                catch (Exception ex) when (ex is IndexOutOfRangeException || ex is FormatException || ex is OverflowException)
+                {
+                    Console.WriteLine("rejected: {0}", ex.Message);
                 }
             }
 
