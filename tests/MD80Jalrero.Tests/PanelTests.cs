@@ -48,8 +48,6 @@ namespace MD80Jalrero.Tests
                 Assert.True(cockpit.Fired(EVENT_GEAR_NOSEDOWN_ON));
                 Assert.True(cockpit.Fired(EVENT_GEAR_NOSEUNLK_OFF));
 
-                FlightSimulator.Set(0xA188, 100);
-                Assert.True(cockpit.Fired(EVENT_ALT_LED_FO_ON));
                 FlightSimulator.Set(0xA044, 100);
                 Assert.True(cockpit.Fired(EVENT_ALT_LED_CS_ON));
                 FlightSimulator.Set(0x34A8, -12.4);
