@@ -91,9 +91,12 @@ namespace MD80Jalrero.Tests
                 finally
                 {
                     dup2(saved, 2);
+                    close(saved);
                 }
             }
-            return File.ReadAllLines(path).Where(l => l.StartsWith("keybd_event")).ToArray();
+            string[] keys = File.ReadAllLines(path).Where(l => l.StartsWith("keybd_event")).ToArray();
+            File.Delete(path);
+            return keys;
         }
 
         [DllImport("libc")]
@@ -101,6 +104,9 @@ namespace MD80Jalrero.Tests
 
         [DllImport("libc")]
         private static extern int dup2(int fd, int fd2);
+
+        [DllImport("libc")]
+        private static extern int close(int fd);
 
         public void Clear()
         {

@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 
 namespace MD80Jalrero.Tests
@@ -20,8 +19,11 @@ namespace MD80Jalrero.Tests
                     cockpit.Execute(MD80Jalrero.FUNCTION_FMS_RSK1);
                     cockpit.Execute(MD80Jalrero.FUNCTION_FMS_CRZ);
                 });
-                Assert.Equal(new[] { "vk=0x10 scan=0x45 flags=1", "vk=0x70 scan=0x45 flags=1", "vk=0x10 scan=0x45 flags=3",
-                    "vk=0x11 scan=0x45 flags=1", "vk=0x43 scan=0x45 flags=1", "vk=0x11 scan=0x45 flags=3" }.Select(k => "keybd_event " + k), keys);
+                Assert.Equal(new[]
+                {
+                    "keybd_event vk=0x10 scan=0x45 flags=1", "keybd_event vk=0x70 scan=0x45 flags=1", "keybd_event vk=0x10 scan=0x45 flags=3",
+                    "keybd_event vk=0x11 scan=0x45 flags=1", "keybd_event vk=0x43 scan=0x45 flags=1", "keybd_event vk=0x11 scan=0x45 flags=3"
+                }, keys);
             }
         }
     }
